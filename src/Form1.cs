@@ -64,10 +64,10 @@ public class Form1 : Form
         try
         {
             string lpszValue = "/i";
-            // The 32-bit handler narrows the window handle with ToInt32 before widening to long;
-            // the other handlers cast the IntPtr directly. The second argument is always 1 and the
-            // switch text selects the action.
-            long retCode = Module32.InstRockey((long)this.Handle.ToInt32(), 1L, ref lpszValue);
+            // The 32-bit handlers pass the window handle as a 32-bit value (ToInt32); the 64-bit
+            // ones cast the IntPtr to long. The second argument is always 1 and the switch text
+            // selects the action.
+            long retCode = Module32.InstRockey(this.Handle.ToInt32(), 1, ref lpszValue);
 // The result goes into the shared field so the message boxes below read the latest call; each
 // click overwrites it.
 this.retCode=retCode;
@@ -100,9 +100,7 @@ this.retCode=retCode;
         {
             // Uninstall(/r)
             string lpszValue = "/r";
-            // checked only guards the conversion; on a 64-bit process a handle above the 32-bit
-            // range would otherwise raise an exception instead of being truncated.
-            long retCode = Module32.InstRockey((long)(checked((IntPtr)this.Handle)), 1L, ref lpszValue);
+            long retCode = Module32.InstRockey(this.Handle.ToInt32(), 1, ref lpszValue);
 this.retCode=retCode;
             if (this.retCode == 0L)
             {
