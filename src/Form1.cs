@@ -73,13 +73,13 @@ public class Form1 : Form
 this.retCode=retCode;
             if (this.retCode == 0L)
             {
-                int num2 = (int)Interaction.MsgBox("安裝成功", MsgBoxStyle.Information, this.str_Title);
+                Interaction.MsgBox("安裝成功", MsgBoxStyle.Information, this.str_Title);
             }
             else
             {
                 // Conversion.Str puts a leading space before non-negative numbers, so code 3 shows
                 // as "Error Code: 3".
-                int num3 = (int)Interaction.MsgBox("Error Code:" + Conversion.Str(this.retCode), MsgBoxStyle.Information, this.str_Title);
+                Interaction.MsgBox("Error Code:" + Conversion.Str(this.retCode), MsgBoxStyle.Information, this.str_Title);
             }
         }
         catch (Exception failure)
@@ -88,8 +88,7 @@ this.retCode=retCode;
             // this catch; every failure, including a missing native DLL, ends in a message box
             // instead of crashing the form.
             ProjectData.SetProjectError(failure);
-            Exception ex = failure;
-            int num4 = (int)Interaction.MsgBox(ex.ToString(), MsgBoxStyle.Information, this.str_Title);
+            Interaction.MsgBox(failure.ToString(), MsgBoxStyle.Information, this.str_Title);
             ProjectData.ClearProjectError();
         }
     }
@@ -104,18 +103,17 @@ this.retCode=retCode;
 this.retCode=retCode;
             if (this.retCode == 0L)
             {
-                int num2 = (int)Interaction.MsgBox("解除成功", MsgBoxStyle.Information, this.str_Title);
+                Interaction.MsgBox("解除成功", MsgBoxStyle.Information, this.str_Title);
             }
             else
             {
-                int num3 = (int)Interaction.MsgBox("Error Code:" + Conversion.Str(this.retCode), MsgBoxStyle.Information, this.str_Title);
+                Interaction.MsgBox("Error Code:" + Conversion.Str(this.retCode), MsgBoxStyle.Information, this.str_Title);
             }
         }
         catch (Exception failure)
         {
             ProjectData.SetProjectError(failure);
-            Exception ex = failure;
-            int num4 = (int)Interaction.MsgBox(ex.ToString(), MsgBoxStyle.Information, this.str_Title);
+            Interaction.MsgBox(failure.ToString(), MsgBoxStyle.Information, this.str_Title);
             ProjectData.ClearProjectError();
         }
     }
@@ -130,7 +128,7 @@ this.retCode=retCode;
 this.retCode=retCode;
             if (this.retCode == 0L)
             {
-                int num2 = (int)Interaction.MsgBox("安裝成功", MsgBoxStyle.Information, this.str_Title);
+                Interaction.MsgBox("安裝成功", MsgBoxStyle.Information, this.str_Title);
             }
             else
             {
@@ -154,22 +152,20 @@ this.retCode=retCode;
                 {
                     text = "參數錯誤";
                 }
-                int num4 = (int)Interaction.MsgBox("Error Code(錯誤碼):" + Conversion.Str(this.retCode) + "，資訊" + text, MsgBoxStyle.Information, this.str_Title);
+                Interaction.MsgBox("Error Code(錯誤碼):" + Conversion.Str(this.retCode) + "，資訊" + text, MsgBoxStyle.Information, this.str_Title);
             }
             // The restart query runs after both success and failure, so a failed install can still
             // be followed by the restart prompt. Only the 64-bit install asks; the 32-bit install
             // never does.
-            bool flag = Module64.IsNeedRestart();
-            if (flag)
+            if (Module64.IsNeedRestart())
             {
-                int num5 = (int)Interaction.MsgBox("請重新開機後，插上電子鎖!", MsgBoxStyle.Information, this.str_Title);
+                Interaction.MsgBox("請重新開機後，插上電子鎖!", MsgBoxStyle.Information, this.str_Title);
             }
         }
         catch (Exception failure)
         {
             ProjectData.SetProjectError(failure);
-            Exception ex = failure;
-            int num6 = (int)Interaction.MsgBox(ex.ToString(), MsgBoxStyle.Information, this.str_Title);
+            Interaction.MsgBox(failure.ToString(), MsgBoxStyle.Information, this.str_Title);
             ProjectData.ClearProjectError();
         }
     }
@@ -184,20 +180,19 @@ this.retCode=retCode;
 this.retCode=retCode;
             if (this.retCode == 0L)
             {
-                int num2 = (int)Interaction.MsgBox("解除成功", MsgBoxStyle.Information, this.str_Title);
+                Interaction.MsgBox("解除成功", MsgBoxStyle.Information, this.str_Title);
             }
             else
             {
                 // Uninstall reports only the number, with no description, even for the codes that
                 // install translates.
-                int num3 = (int)Interaction.MsgBox("Error Code(錯誤碼):" + Conversion.Str(this.retCode), MsgBoxStyle.Information, this.str_Title);
+                Interaction.MsgBox("Error Code(錯誤碼):" + Conversion.Str(this.retCode), MsgBoxStyle.Information, this.str_Title);
             }
         }
         catch (Exception failure)
         {
             ProjectData.SetProjectError(failure);
-            Exception ex = failure;
-            int num4 = (int)Interaction.MsgBox(ex.ToString(), MsgBoxStyle.Information, this.str_Title);
+            Interaction.MsgBox(failure.ToString(), MsgBoxStyle.Information, this.str_Title);
             ProjectData.ClearProjectError();
         }
     }
@@ -213,7 +208,6 @@ this.retCode=retCode;
         catch (Exception failure)
         {
             ProjectData.SetProjectError(failure);
-            Exception ex = failure;
             ProjectData.ClearProjectError();
         }
     }
