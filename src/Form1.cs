@@ -67,10 +67,9 @@ public class Form1 : Form
             // The 32-bit handlers pass the window handle as a 32-bit value (ToInt32); the 64-bit
             // ones cast the IntPtr to long. The second argument is always 1 and the switch text
             // selects the action.
-            long retCode = Module32.InstRockey(this.Handle.ToInt32(), 1, ref lpszValue);
-// The result goes into the shared field so the message boxes below read the latest call; each
-// click overwrites it.
-this.retCode=retCode;
+            // The result goes into the shared field so the message boxes below read the latest call;
+            // each click overwrites it.
+            this.retCode = Module32.InstRockey(this.Handle.ToInt32(), 1, ref lpszValue);
             if (this.retCode == 0L)
             {
                 Interaction.MsgBox("安裝成功", MsgBoxStyle.Information, this.str_Title);
@@ -99,8 +98,7 @@ this.retCode=retCode;
         {
             // Uninstall(/r)
             string lpszValue = "/r";
-            long retCode = Module32.InstRockey(this.Handle.ToInt32(), 1, ref lpszValue);
-this.retCode=retCode;
+            this.retCode = Module32.InstRockey(this.Handle.ToInt32(), 1, ref lpszValue);
             if (this.retCode == 0L)
             {
                 Interaction.MsgBox("解除成功", MsgBoxStyle.Information, this.str_Title);
@@ -124,8 +122,7 @@ this.retCode=retCode;
         {
             // Install
             string lpszValue = "/i";
-            long retCode = Module64.InstRockey((long)(checked((IntPtr)this.Handle)), 1L, ref lpszValue);
-this.retCode=retCode;
+            this.retCode = Module64.InstRockey((long)this.Handle, 1L, ref lpszValue);
             if (this.retCode == 0L)
             {
                 Interaction.MsgBox("安裝成功", MsgBoxStyle.Information, this.str_Title);
@@ -135,12 +132,11 @@ this.retCode=retCode;
                 // Only codes 1 to 3 get a description; any other non-zero code, including 4 and 5,
                 // shows an empty text after the number.
                 string text = "";
-                long num3 = this.retCode;
-                if (num3 != 1L)
+                if (this.retCode != 1L)
                 {
-                    if (num3 != 2L)
+                    if (this.retCode != 2L)
                     {
-                        if (num3 == 3L)
+                        if (this.retCode == 3L)
                             text = "請以管理員權限執行";
                     }
                     else
@@ -176,8 +172,7 @@ this.retCode=retCode;
         {
             // Uninstall(/r)
             string lpszValue = "/r";
-            long retCode = Module64.InstRockey((long)(checked((IntPtr)this.Handle)), 1L, ref lpszValue);
-this.retCode=retCode;
+            this.retCode = Module64.InstRockey((long)this.Handle, 1L, ref lpszValue);
             if (this.retCode == 0L)
             {
                 Interaction.MsgBox("解除成功", MsgBoxStyle.Information, this.str_Title);
