@@ -70,7 +70,7 @@ public class Form1 : Form
             // The result goes into the shared field so the message boxes below read the latest call;
             // each click overwrites it.
             this.retCode = Module32.InstRockey(this.Handle.ToInt32(), 1, ref lpszValue);
-            if (this.retCode == 0L)
+            if (this.retCode == INST_ERROR_SUCCESS)
             {
                 Interaction.MsgBox("安裝成功", MsgBoxStyle.Information, this.str_Title);
             }
@@ -99,7 +99,7 @@ public class Form1 : Form
             // Uninstall(/r)
             string lpszValue = "/r";
             this.retCode = Module32.InstRockey(this.Handle.ToInt32(), 1, ref lpszValue);
-            if (this.retCode == 0L)
+            if (this.retCode == INST_ERROR_SUCCESS)
             {
                 Interaction.MsgBox("解除成功", MsgBoxStyle.Information, this.str_Title);
             }
@@ -123,7 +123,7 @@ public class Form1 : Form
             // Install
             string lpszValue = "/i";
             this.retCode = Module64.InstRockey((long)this.Handle, 1L, ref lpszValue);
-            if (this.retCode == 0L)
+            if (this.retCode == INST_ERROR_SUCCESS)
             {
                 Interaction.MsgBox("安裝成功", MsgBoxStyle.Information, this.str_Title);
             }
@@ -132,11 +132,11 @@ public class Form1 : Form
                 // Only codes 1 to 3 get a description; any other non-zero code, including 4 and 5,
                 // shows an empty text after the number.
                 string text = "";
-                if (this.retCode != 1L)
+                if (this.retCode != INST_ERROR_PARAMETER)
                 {
-                    if (this.retCode != 2L)
+                    if (this.retCode != INST_ERROR_COPYFILE)
                     {
-                        if (this.retCode == 3L)
+                        if (this.retCode == INST_ERROR_NTREGISTRY)
                             text = "請以管理員權限執行";
                     }
                     else
@@ -173,7 +173,7 @@ public class Form1 : Form
             // Uninstall(/r)
             string lpszValue = "/r";
             this.retCode = Module64.InstRockey((long)this.Handle, 1L, ref lpszValue);
-            if (this.retCode == 0L)
+            if (this.retCode == INST_ERROR_SUCCESS)
             {
                 Interaction.MsgBox("解除成功", MsgBoxStyle.Information, this.str_Title);
             }
