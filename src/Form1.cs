@@ -319,17 +319,17 @@ public class Form1 : Form
             // A new delegate for the same method compares equal, so removing it from the old
             // button detaches the handler the previous set added. Assigning a button here is what
             // wires its Click event.
-            EventHandler value2 = new EventHandler(this.Btn_Install_64_Click);
+            EventHandler handler = new EventHandler(this.Btn_Install_64_Click);
             Button btn_Install_ = this._Btn_Install_64;
             if (btn_Install_ != null)
             {
-                btn_Install_.Click -= value2;
+                btn_Install_.Click -= handler;
             }
             this._Btn_Install_64 = value;
             btn_Install_ = this._Btn_Install_64;
             if (btn_Install_ != null)
             {
-                btn_Install_.Click += value2;
+                btn_Install_.Click += handler;
             }
         }
     }
@@ -343,17 +343,17 @@ public class Form1 : Form
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            EventHandler value2 = new EventHandler(this.Btn_UnInstall_64_Click);
+            EventHandler handler = new EventHandler(this.Btn_UnInstall_64_Click);
             Button btn_UnInstall_ = this._Btn_UnInstall_64;
             if (btn_UnInstall_ != null)
             {
-                btn_UnInstall_.Click -= value2;
+                btn_UnInstall_.Click -= handler;
             }
             this._Btn_UnInstall_64 = value;
             btn_UnInstall_ = this._Btn_UnInstall_64;
             if (btn_UnInstall_ != null)
             {
-                btn_UnInstall_.Click += value2;
+                btn_UnInstall_.Click += handler;
             }
         }
     }
@@ -380,17 +380,17 @@ public class Form1 : Form
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            EventHandler value2 = new EventHandler(this.Btn_Install_32_Click);
+            EventHandler handler = new EventHandler(this.Btn_Install_32_Click);
             Button btn_Install_ = this._Btn_Install_32;
             if (btn_Install_ != null)
             {
-                btn_Install_.Click -= value2;
+                btn_Install_.Click -= handler;
             }
             this._Btn_Install_32 = value;
             btn_Install_ = this._Btn_Install_32;
             if (btn_Install_ != null)
             {
-                btn_Install_.Click += value2;
+                btn_Install_.Click += handler;
             }
         }
     }
@@ -404,17 +404,17 @@ public class Form1 : Form
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            EventHandler value2 = new EventHandler(this.Btn_UnInstall_32_Click);
+            EventHandler handler = new EventHandler(this.Btn_UnInstall_32_Click);
             Button btn_UnInstall_ = this._Btn_UnInstall_32;
             if (btn_UnInstall_ != null)
             {
-                btn_UnInstall_.Click -= value2;
+                btn_UnInstall_.Click -= handler;
             }
             this._Btn_UnInstall_32 = value;
             btn_UnInstall_ = this._Btn_UnInstall_32;
             if (btn_UnInstall_ != null)
             {
-                btn_UnInstall_.Click += value2;
+                btn_UnInstall_.Click += handler;
             }
         }
     }
