@@ -18,7 +18,7 @@ internal sealed class MySettings : ApplicationSettingsBase
 {
     private static bool addedHandler;
 
-    private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+    private static object addedHandlerLockObject = new object();
 
     public MySettings()
     {
@@ -28,16 +28,14 @@ internal sealed class MySettings : ApplicationSettingsBase
     {
         get
         {
-            if (!DriverKey.My.MySettings.addedHandler)
+            if (!addedHandler)
             {
-                object lockObject = DriverKey.My.MySettings.addedHandlerLockObject;
-                ObjectFlowControl.CheckForSyncLockOnValueType(lockObject);
-                lock (lockObject)
+                lock (addedHandlerLockObject)
                 {
-                    if (!DriverKey.My.MySettings.addedHandler)
+                    if (!addedHandler)
                     {
                         MyProject.Application.Shutdown += AutoSaveSettings;
-                        DriverKey.My.MySettings.addedHandler = true;
+                        addedHandler = true;
                     }
                 }
             }
