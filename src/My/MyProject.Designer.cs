@@ -143,7 +143,7 @@ namespace DriverKey.My
             [EditorBrowsable(EditorBrowsableState.Never)]
             public override bool Equals(object o)
             {
-                return base.Equals(RuntimeHelpers.GetObjectValue(o));
+                return base.Equals(o);
             }
 
             [EditorBrowsable(EditorBrowsableState.Never)]
@@ -189,7 +189,7 @@ namespace DriverKey.My
             [System.Diagnostics.DebuggerHidden]
             public override bool Equals(object o)
             {
-                return base.Equals(RuntimeHelpers.GetObjectValue(o));
+                return base.Equals(o);
             }
 
             [EditorBrowsable(EditorBrowsableState.Never)]
